@@ -13,7 +13,7 @@ namespace Ixtelin.Synapse3.PairingControlsModels
         {
             // Lines are joined with Environment.NewLine; a null Name or CHSName prints as empty
             // text.
-            return $"EID: {EID} {System.Environment.NewLine} " + "Name: " + Name + $"{System.Environment.NewLine}" + $" CHSName: " + CHSName;
+            return $"EID: {EID} {System.Environment.NewLine} Name: " + Name + System.Environment.NewLine + " CHSName: " + CHSName;
         }
     }
 
